@@ -368,7 +368,7 @@ namespace DrukarkaTermiczna_1
             else if (wybrany_termial == "Sensocar") NUMER_TERMINALA = 13;
             else if (wybrany_termial == "Ohaus") NUMER_TERMINALA = 32;
             else if (wybrany_termial == "Axis") NUMER_TERMINALA = 7;
-            else if (wybrany_termial == "Precia Molen") NUMER_TERMINALA = 9;
+            else if (wybrany_termial == "Precia Molen") NUMER_TERMINALA = 10;
             else if (wybrany_termial == "Smart") NUMER_TERMINALA = 33;
             else if (wybrany_termial == "") ;
             else if (wybrany_termial == "") ;
