@@ -62,7 +62,6 @@ namespace DrukarkaTermiczna_1
                 for (int i = 0; i < text1.Length; i++) lista.Add((byte)text1[i]);
                 lista.Add((byte)0);
                 portCOM.ReadTimeout = 500;
-                portCOM.DiscardNull = false;
                 portCOM.Open();
                 portCOM.DiscardInBuffer();
                 portCOM.Write(lista.ToArray(), 0, lista.Count);
@@ -75,7 +74,7 @@ namespace DrukarkaTermiczna_1
                     MessageBox.Show("Błąd przesyłania treści (błędna odpowiedź urządzenia) - spróbuj jeszcze raz i sprawdź treść nagłówka i stopki...", "Błąd...", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 portCOM.Close();
-                return true;
+                return wyslano;
             }
             catch (Exception ex)
             { MessageBox.Show("Wystąpił błąd w czasie wysyłania... możliwe błędy w stopce lub nagłówku...\n\n" + ex.Message, "Błąd...", MessageBoxButtons.OK,MessageBoxIcon.Error); if (portCOM.IsOpen) portCOM.Close(); return false; }
