@@ -77,7 +77,7 @@ namespace DrukarkaTermiczna_1
                 return wyslano;
             }
             catch (Exception ex)
-            { MessageBox.Show("Wystąpił błąd w czasie wysyłania... możliwe błędy w stopce lub nagłówku...\n\n" + ex.Message, "Błąd...", MessageBoxButtons.OK,MessageBoxIcon.Error); if (portCOM.IsOpen) portCOM.Close(); return false; }
+            { MessageBox.Show("Wystąpił błąd w czasie wysyłania... możliwe błędy w stopce lub nagłówku...\n\n" + ex.Message, "Błąd...", MessageBoxButtons.OK,MessageBoxIcon.Error); if (portCOM != null && portCOM.IsOpen) portCOM.Close(); return false; }
         }
 
         
@@ -118,7 +118,7 @@ namespace DrukarkaTermiczna_1
                 portCOM.Close();
                 return wynik;
             }
-            catch (Exception ex) { MessageBox.Show("Wystąpił błąd w czasie pobierania danych...\n\n" + ex.Message, "Błąd pobierania...", MessageBoxButtons.OK, MessageBoxIcon.Error); if (portCOM.IsOpen) portCOM.Close(); }
+            catch (Exception ex) { MessageBox.Show("Wystąpił błąd w czasie pobierania danych...\n\n" + ex.Message, "Błąd pobierania...", MessageBoxButtons.OK, MessageBoxIcon.Error); if (portCOM != null && portCOM.IsOpen) portCOM.Close(); }
             return "Blad...";
         }
 
@@ -141,7 +141,7 @@ namespace DrukarkaTermiczna_1
                 portCOM.Close();
                 return wynik;
             }
-            catch (Exception ex) { MessageBox.Show("Wystąpił błąd w czasie pobierania terminala...\n\n" + ex.Message, "Błąd pobierania...", MessageBoxButtons.OK, MessageBoxIcon.Error); if (portCOM.IsOpen) portCOM.Close(); }
+            catch (Exception ex) { MessageBox.Show("Wystąpił błąd w czasie pobierania terminala...\n\n" + ex.Message, "Błąd pobierania...", MessageBoxButtons.OK, MessageBoxIcon.Error); if (portCOM != null && portCOM.IsOpen) portCOM.Close(); }
             return 0;
         }
         private void pobierz_button_Click(object sender, EventArgs e)
@@ -209,10 +209,10 @@ namespace DrukarkaTermiczna_1
                 portCOM.DiscardInBuffer();
                 for (int i = 0; i < lista.Count; i++) buf[i] = lista[i];
                 portCOM.Write(buf, 0, buf.Length);
-                if (portCOM.ReadByte() != 0) MessageBox.Show("Błąd ustawiania czasu...", "Błąd...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (portCOM.ReadByte() != 0) { MessageBox.Show("Błąd ustawiania czasu...", "Błąd...", MessageBoxButtons.OK, MessageBoxIcon.Error); portCOM.Close(); return false; }
                 portCOM.Close();
             }
-            catch (Exception ex) { MessageBox.Show("Wystąpił błąd w czasie wysyłania... możliwe, że czas nie zosatał ustawiony...\n\n" + ex.Message, "Błąd...", MessageBoxButtons.OK, MessageBoxIcon.Error); if (portCOM.IsOpen) portCOM.Close(); return false; }
+            catch (Exception ex) { MessageBox.Show("Wystąpił błąd w czasie wysyłania... możliwe, że czas nie zosatał ustawiony...\n\n" + ex.Message, "Błąd...", MessageBoxButtons.OK, MessageBoxIcon.Error); if (portCOM != null && portCOM.IsOpen) portCOM.Close(); return false; }
             return true;
         }
         private bool WyslijTerminal(byte terminal_nr)
@@ -231,10 +231,10 @@ namespace DrukarkaTermiczna_1
                 byte[] buf = new byte[lista.Count];
                 for (int i = 0; i < lista.Count; i++) buf[i] = lista[i];
                 portCOM.Write(buf, 0, buf.Length);
-                if (portCOM.ReadByte() != 0) MessageBox.Show("Błąd ustawiania terminala (błędna odpowiedź urządzenia)...", "Błąd...", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (portCOM.ReadByte() != 0) { MessageBox.Show("Błąd ustawiania terminala (błędna odpowiedź urządzenia)...", "Błąd...", MessageBoxButtons.OK, MessageBoxIcon.Error); portCOM.Close(); return false; }
                 portCOM.Close();
             }
-            catch (Exception ex) { MessageBox.Show("Wystąpił błąd w czasie wysyłania... możliwe, że terminal nie zosatał ustawiony...\n\n" + ex.Message, "Błąd...", MessageBoxButtons.OK, MessageBoxIcon.Error); if (portCOM.IsOpen) portCOM.Close(); return false; }
+            catch (Exception ex) { MessageBox.Show("Wystąpił błąd w czasie wysyłania... możliwe, że terminal nie zosatał ustawiony...\n\n" + ex.Message, "Błąd...", MessageBoxButtons.OK, MessageBoxIcon.Error); if (portCOM != null && portCOM.IsOpen) portCOM.Close(); return false; }
             return true;
         }
         private void ustawCzas_button_Click(object sender, EventArgs e)
@@ -297,7 +297,7 @@ namespace DrukarkaTermiczna_1
 
         /// <summary>
         /// Wraps text at TEKST_DUZY (32) chars per line. A space at a forced break is dropped. A
-        /// newline right at the limit sets the counter to -1, so the increment brings it back to 0.
+        /// newline or a dropped space sets the counter to -1, so the increment brings it back to 0.
         /// For example, 40 chars without a newline become 32, '\n', 8.
         /// </summary>
         private string Podziel(string temp)
@@ -313,12 +313,12 @@ namespace DrukarkaTermiczna_1
                     {
                         temp2 += '\n';
                         if (temp[i] != (char)32) temp2 += DekodujPolskiZnak(temp[i]);
-                        licznik = 0;
+                        licznik = temp[i] == (char)32 ? -1 : 0;
                     }
                 }
                 else
                 {
-                    if (temp[i] == '\n') { temp2 += '\n'; licznik = 0; }
+                    if (temp[i] == '\n') { temp2 += '\n'; licznik = -1; }
                     else temp2 += DekodujPolskiZnak(temp[i]);
                 }
                 licznik++;

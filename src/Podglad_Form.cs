@@ -20,12 +20,12 @@ namespace DrukarkaTermiczna_1
         }
 
         /// <summary>
-        /// Closing only hides the form, so Form1's single instance can be shown again. Show on a
-        /// disposed form would throw.
+        /// The user's close only hides the form, so Form1's single instance can be shown again.
+        /// Show on a disposed form would throw. Other closes, such as an application exit, go through.
         /// </summary>
         private void Podglad_Form_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             this.Hide();
         }
     }

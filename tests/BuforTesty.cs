@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -122,12 +123,18 @@ namespace DrukarkaTermiczna_1.Tests
         }
 
         [Test]
-        public void Wyslij_UrzadzenieOdmawia_BladBezKomunikatuSukcesu()
+        public void UrzadzenieOdmawia_BladBezKomunikatuSukcesu()
         {
             PodlaczBufor(" --odmawiaj");
             List<string> komunikaty = ZamykajOkna(Pole<Button>("wyslij_button").PerformClick);
             string odmowaTresci = "Błąd przesyłania treści (błędna odpowiedź urządzenia) - spróbuj jeszcze raz i sprawdź treść nagłówka i stopki...";
             CollectionAssert.AreEqual(new[] { odmowaTresci, odmowaTresci, "Błąd ustawiania terminala (błędna odpowiedź urządzenia)..." }, komunikaty);
+            // Wyślij reports success only when the terminal frame was accepted too.
+            bool wyslano = true;
+            ZamykajOkna(() => wyslano = (bool)typeof(Form1).GetMethod("WyslijTerminal", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, new object[] { (byte)21 }));
+            Assert.IsFalse(wyslano);
+            komunikaty = ZamykajOkna(Pole<Button>("ustawCzas_button").PerformClick);
+            CollectionAssert.AreEqual(new[] { "Błąd ustawiania czasu..." }, komunikaty);
         }
 
         [Test]

@@ -112,7 +112,8 @@ namespace DrukarkaTermiczna_1.Tests
         [Test]
         public void Podglad_PokazujePodzielonyWydrukIOtwieraSiePonownie()
         {
-            Pole<TextBox>("naglowek_textBox").Text = "Zażółć" + new string('x', 34);
+            // Lines of exactly 32 chars after the user's newline and after a dropped space stay whole.
+            Pole<TextBox>("naglowek_textBox").Text = "Zażółć" + new string('x', 34) + "\n" + new string('y', 32) + " " + new string('z', 32);
             Pole<TextBox>("stopka_textBox").Text = "Dziękujemy";
             Button podgladButton = Pole<Button>("podglad_button");
             podgladButton.PerformClick();
@@ -120,9 +121,11 @@ namespace DrukarkaTermiczna_1.Tests
             string[] wiersze = podglad.Tresc.Split('\n');
             Assert.AreEqual("Zazolc" + new string('x', 26), wiersze[0]);
             Assert.AreEqual(new string('x', 8), wiersze[1]);
-            StringAssert.IsMatch(@"^\d\d-\d\d-\d\d \d\d:\d\d:\d\d$", wiersze[3]);
-            Assert.AreEqual("1230,5kg", wiersze[4]);
-            Assert.AreEqual("Dziekujemy", wiersze[6]);
+            Assert.AreEqual(new string('y', 32), wiersze[2]);
+            Assert.AreEqual(new string('z', 32), wiersze[3]);
+            StringAssert.IsMatch(@"^\d\d-\d\d-\d\d \d\d:\d\d:\d\d$", wiersze[5]);
+            Assert.AreEqual("1230,5kg", wiersze[6]);
+            Assert.AreEqual("Dziekujemy", wiersze[8]);
             Assert.IsTrue(podglad.Visible);
 
             Pole<Button>(podglad, "zamknij_button").PerformClick();
@@ -133,6 +136,26 @@ namespace DrukarkaTermiczna_1.Tests
             Assert.IsFalse(podglad.Visible);
             podgladButton.PerformClick();
             Assert.IsTrue(podglad.Visible);
+
+            // Only the user's close is turned into hiding; an application exit goes through.
+            FormClosingEventArgs wyjscie = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+            typeof(Form).GetMethod("OnFormClosing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(podglad, new object[] { wyjscie });
+            Assert.IsFalse(wyjscie.Cancel);
+        }
+
+        [Test]
+        public void BezPortu_PrzyciskiPokazujaBlad()
+        {
+            // With no serial port on the machine portCOM is never made.
+            okno.GetType().GetField("portCOM", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(okno, null);
+            List<string> komunikaty = ZamykajOkna(delegate
+            {
+                Pole<Button>("wyslij_button").PerformClick();
+                Pole<Button>("pobierz_button").PerformClick();
+                Pole<Button>("ustawCzas_button").PerformClick();
+            });
+            Assert.AreEqual(7, komunikaty.Count);
+            foreach (string komunikat in komunikaty) StringAssert.StartsWith("Wystąpił błąd w czasie ", komunikat);
         }
 
         [Test]
