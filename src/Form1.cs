@@ -53,13 +53,13 @@ namespace DrukarkaTermiczna_1
         {
             try
             {
-                string text1 = Podziel(tresc);
+                string tekst = Podziel(tresc);
                 bool wyslano = true;
                 List<byte> lista = new List<byte>();
                 lista.Add((byte)0);
                 lista.Add((byte)255);
                 lista.Add(nrrozkazu);
-                for (int i = 0; i < text1.Length; i++) lista.Add((byte)text1[i]);
+                for (int i = 0; i < tekst.Length; i++) lista.Add((byte)tekst[i]);
                 lista.Add((byte)0);
                 portCOM.ReadTimeout = 500;
                 portCOM.Open();
@@ -155,20 +155,20 @@ namespace DrukarkaTermiczna_1
             WybierzTerminal();
         }
 
-        private void _tresc_richTextBox_TextChanged(object sender, EventArgs e)
+        private void naglowek_textBox_TextChanged(object sender, EventArgs e)
         {
             int pozycja = naglowek_textBox.SelectionStart;
-            string text1 = naglowek_textBox.Text;
-            text1 = text1.Replace("\x01", "");
+            string tekst = naglowek_textBox.Text;
+            tekst = tekst.Replace("\x01", "");
             for (int i = 0; ; )
             {
                 i++;
                 if (i % 3 != 0) continue;
-                if (i >= text1.Length) break;
-                text1=text1.Insert(i, "\x01");
+                if (i >= tekst.Length) break;
+                tekst=tekst.Insert(i, "\x01");
                 pozycja++;
             }
-            naglowek_textBox.Text = text1;
+            naglowek_textBox.Text = tekst;
             naglowek_textBox.SelectionStart = pozycja;
         }
 
@@ -300,30 +300,30 @@ namespace DrukarkaTermiczna_1
         /// newline or a dropped space sets the counter to -1, so the increment brings it back to 0.
         /// For example, 40 chars without a newline become 32, '\n', 8.
         /// </summary>
-        private string Podziel(string temp)
+        private string Podziel(string tekst)
         {
-            string temp2 = "";
+            string wynik = "";
             int licznik=0;
-            for(int i=0;i<temp.Length;i++)
+            for(int i=0;i<tekst.Length;i++)
             {
                 if (licznik >= TEKST_DUZY)
                 {
-                    if (temp[i] == '\n') { temp2 += '\n'; licznik = -1; }
+                    if (tekst[i] == '\n') { wynik += '\n'; licznik = -1; }
                     else
                     {
-                        temp2 += '\n';
-                        if (temp[i] != (char)32) temp2 += DekodujPolskiZnak(temp[i]);
-                        licznik = temp[i] == (char)32 ? -1 : 0;
+                        wynik += '\n';
+                        if (tekst[i] != (char)32) wynik += DekodujPolskiZnak(tekst[i]);
+                        licznik = tekst[i] == (char)32 ? -1 : 0;
                     }
                 }
                 else
                 {
-                    if (temp[i] == '\n') { temp2 += '\n'; licznik = -1; }
-                    else temp2 += DekodujPolskiZnak(temp[i]);
+                    if (tekst[i] == '\n') { wynik += '\n'; licznik = -1; }
+                    else wynik += DekodujPolskiZnak(tekst[i]);
                 }
                 licznik++;
             }
-            return temp2;
+            return wynik;
         }
         /// <summary>
         /// The date and weight lines are sample values. The same Podglad_Form instance is reused
@@ -331,11 +331,11 @@ namespace DrukarkaTermiczna_1
         /// </summary>
         private void podglad_button_Click(object sender, EventArgs e)
         {
-            string temp = Podziel(naglowek_textBox.Text)+"\n\n";
-            temp += DateTime.Now.ToString("dd-MM-yy HH:mm:ss") + "\n";
-            temp += "1230,5kg\n\n";
-            temp += Podziel(stopka_textBox.Text);
-            podglad.Tresc =temp;
+            string tresc = Podziel(naglowek_textBox.Text)+"\n\n";
+            tresc += DateTime.Now.ToString("dd-MM-yy HH:mm:ss") + "\n";
+            tresc += "1230,5kg\n\n";
+            tresc += Podziel(stopka_textBox.Text);
+            podglad.Tresc =tresc;
             podglad.Show();
         }
 
