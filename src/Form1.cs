@@ -56,11 +56,11 @@ namespace DrukarkaTermiczna_1
                 string tekst = Podziel(tresc);
                 bool wyslano = true;
                 List<byte> lista = new List<byte>();
-                lista.Add((byte)0);
-                lista.Add((byte)255);
+                lista.Add(0);
+                lista.Add(255);
                 lista.Add(nrrozkazu);
                 for (int i = 0; i < tekst.Length; i++) lista.Add((byte)tekst[i]);
-                lista.Add((byte)0);
+                lista.Add(0);
                 portCOM.ReadTimeout = 500;
                 portCOM.Open();
                 portCOM.DiscardInBuffer();
@@ -146,12 +146,12 @@ namespace DrukarkaTermiczna_1
         }
         private void pobierz_button_Click(object sender, EventArgs e)
         {
-            naglowek_textBox.Text = PobierzTresc((byte)18);
-            stopka_textBox.Text = PobierzTresc((byte)19);
+            naglowek_textBox.Text = PobierzTresc(18);
+            stopka_textBox.Text = PobierzTresc(19);
             // TERMINALE is indexed by the device's terminal number (for example, 21 is Ind310),
             // and blank entries are numbers with no model. It must stay in step with the numbers
             // in WybierzTerminal.
-            terminal_comboBox.Text = TERMINALE[PobierzTerminal()].ToString();
+            terminal_comboBox.Text = TERMINALE[PobierzTerminal()];
             WybierzTerminal();
         }
 
@@ -175,9 +175,9 @@ namespace DrukarkaTermiczna_1
         private bool WyslijDateCzas(DateTime czas)
         {
             List<byte> lista = new List<byte>();
-            lista.Add((byte)0);
-            lista.Add((byte)255);
-            lista.Add((byte)1);
+            lista.Add(0);
+            lista.Add(255);
+            lista.Add(1);
             // Each time field is sent as packed BCD, with tens in the high nibble and units in the
             // low nibble, so 45 seconds becomes 0x45.
             lista.Add((byte)((((czas.Second / 10) << 4) & 0xF0) | (czas.Second % 10)));
@@ -200,15 +200,13 @@ namespace DrukarkaTermiczna_1
             lista.Add((byte)(czas.Year % 2000));
             // Time and terminal frames end with 254, while text frames end with 0. The device
             // answers with a single byte, and 0 means accepted.
-            lista.Add((byte)254);
+            lista.Add(254);
             try
             {
                 portCOM.ReadTimeout = 1000;
                 portCOM.Open();
-                byte[] buf = new byte[lista.Count];
                 portCOM.DiscardInBuffer();
-                for (int i = 0; i < lista.Count; i++) buf[i] = lista[i];
-                portCOM.Write(buf, 0, buf.Length);
+                portCOM.Write(lista.ToArray(), 0, lista.Count);
                 if (portCOM.ReadByte() != 0) { MessageBox.Show("Błąd ustawiania czasu...", "Błąd...", MessageBoxButtons.OK, MessageBoxIcon.Error); portCOM.Close(); return false; }
                 portCOM.Close();
             }
@@ -218,19 +216,17 @@ namespace DrukarkaTermiczna_1
         private bool WyslijTerminal(byte terminal_nr)
         {
             List<byte> lista = new List<byte>();
-            lista.Add((byte)0);
-            lista.Add((byte)255);
-            lista.Add((byte)4);
-            lista.Add((byte)terminal_nr);
-            lista.Add((byte)254);
+            lista.Add(0);
+            lista.Add(255);
+            lista.Add(4);
+            lista.Add(terminal_nr);
+            lista.Add(254);
             try
             {
                 portCOM.ReadTimeout = 1000;
                 portCOM.Open();
                 portCOM.DiscardInBuffer();
-                byte[] buf = new byte[lista.Count];
-                for (int i = 0; i < lista.Count; i++) buf[i] = lista[i];
-                portCOM.Write(buf, 0, buf.Length);
+                portCOM.Write(lista.ToArray(), 0, lista.Count);
                 if (portCOM.ReadByte() != 0) { MessageBox.Show("Błąd ustawiania terminala (błędna odpowiedź urządzenia)...", "Błąd...", MessageBoxButtons.OK, MessageBoxIcon.Error); portCOM.Close(); return false; }
                 portCOM.Close();
             }
@@ -312,8 +308,8 @@ namespace DrukarkaTermiczna_1
                     else
                     {
                         wynik += '\n';
-                        if (tekst[i] != (char)32) wynik += DekodujPolskiZnak(tekst[i]);
-                        licznik = tekst[i] == (char)32 ? -1 : 0;
+                        if (tekst[i] != ' ') wynik += DekodujPolskiZnak(tekst[i]);
+                        licznik = tekst[i] == ' ' ? -1 : 0;
                     }
                 }
                 else
@@ -369,7 +365,6 @@ namespace DrukarkaTermiczna_1
             else if (wybrany_termial == "Axis") NUMER_TERMINALA = 7;
             else if (wybrany_termial == "Precia Molen") NUMER_TERMINALA = 10;
             else if (wybrany_termial == "Smart") NUMER_TERMINALA = 33;
-            else if (wybrany_termial == "") ;
             else if (wybrany_termial == "") ;
             else MessageBox.Show("Błąd wyboru terminala...", "Błąd");
         }
